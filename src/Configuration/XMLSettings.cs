@@ -1,7 +1,7 @@
 using System;
 using System.Xml;
 using System.Drawing;
-using Lumenera.USB.dll;
+using static Lumenera.USB.dll;
  
 
 namespace Configuration
