@@ -1118,10 +1118,10 @@ namespace Snapshots
 
         private void PortsOperation_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Hiding the window keeps the form and its state alive between openings. The close is
-            // not cancelled, though, so whether the form survives depends on e.Cancel, which is
-            // left unset here.
+            // Hiding the window and cancelling the close keeps the form and its state alive
+            // between openings.
             Hide();
+            e.Cancel = true;
         }
 
         private void ReadIOBtn_Click(object sender, EventArgs e)
