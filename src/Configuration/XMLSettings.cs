@@ -798,7 +798,10 @@ namespace Configuration
                     Array arr = Enum.GetValues(typeof(LucamDemosaicMethod));
                     foreach (LucamDemosaicMethod val in arr)
                     {
-                        if (str.ToUpper().Contains(val.ToString()))
+                        // Both the help text's short name (SIMPLE) and the whole enum name that the
+                        // setter writes (LUCAM_DM_SIMPLE) end the "_"-prefixed enum name; HIGH does
+                        // not end LUCAM_DM_HIGHER.
+                        if (("_" + val.ToString()).EndsWith("_" + str.Trim().ToUpper()))
                         {
                             method = val;
                             break;
@@ -1270,7 +1273,10 @@ namespace Configuration
                     Array arr = Enum.GetValues(typeof(LucamDemosaicMethod));
                     foreach (LucamDemosaicMethod val in arr)
                     {
-                        if (str.ToUpper().Contains(val.ToString()))
+                        // Both the help text's short name (SIMPLE) and the whole enum name that the
+                        // setter writes (LUCAM_DM_SIMPLE) end the "_"-prefixed enum name; HIGH does
+                        // not end LUCAM_DM_HIGHER.
+                        if (("_" + val.ToString()).EndsWith("_" + str.Trim().ToUpper()))
                         {
                             method = val;
                             break;
@@ -1315,7 +1321,7 @@ namespace Configuration
         {
             get
             {
-                // Global is used when the tag is missing or holds no shutter type name.
+                // Global is used when the tag is missing or holds no shutter type name or number.
                 LucamShutterType lst = LucamShutterType.LUCAM_SHUTTER_TYPE_GLOBAL;
                 String str = readXml(_snap, "shutter");
                 if (!String.IsNullOrEmpty(str))
@@ -1323,7 +1329,8 @@ namespace Configuration
                     Array arr = Enum.GetValues(typeof(LucamShutterType));
                     foreach (LucamShutterType val in arr)
                     {
-                        if (str.ToUpper().Contains(val.ToString()))
+                        // The help text's digits (0 global, 1 rolling) or the name the setter writes.
+                        if (str.Trim() == ((int)val).ToString() || str.ToUpper().Contains(val.ToString()))
                         {
                             lst = val;
                             break;
@@ -1666,10 +1673,7 @@ namespace Configuration
             AddElement(ref vid, "exposure", "Exposure in milliseconds.", "1.0");
             AddElement(ref vid, "gain", "Analog gain", "1");
             AddElement(ref vid, "frameRate", "Video clock selection in fps.", "50");
-            // The help text lists rgb24, rgb32, rgb48, but DataFormat only holds BGR24, BGR32,
-            // BGR48, so a value such as "rgb24" matches no name and the getter returns its BGR48
-            // default.
-            AddElement(ref vid, "dataformat", "format of the data [raw8, raw10, raw12, raw14, raw16, mono8, mono10, mono12, mono14, mono16, rgb24, rgb32, rgb48]", "RAW8");
+            AddElement(ref vid, "dataformat", "format of the data [raw8, raw10, raw12, raw14, raw16, mono8, mono10, mono12, mono14, mono16, bgr24, bgr32, bgr48]", "RAW8");
             AddElement(ref vid, "width", "width of image in pixels.", "640");
             AddElement(ref vid, "height", "Height of image in pixels.", "480");
             AddElement(ref vid, "x", "X offset", "0");
@@ -1689,10 +1693,6 @@ namespace Configuration
             AddElement(ref vid, "gainBlueDigital", "Digital blue gain.", "1");
             AddElement(ref vid, "gainDigital", "Digital gain.", "1");
             AddElement(ref vid, "wb", "Peform white balance.", "false");
-            // Matching is done by upper-casing this text and checking whether it contains a
-            // LucamDemosaicMethod name, so the plain word must appear inside the full enum name
-            // string as written, not the other way round; the stored text has to contain the whole
-            // enum member name to be recognised.
             AddElement(ref vid, "demosaicing", "Demosaicing method [NONE, FAST, SIMPLE, HIGH, HIGHER]", "SIMPLE");
             AddElement(ref vid, "ccm", "Color correction matrix [LED, DAYLIGHT, FLUORESCENT, HALOGEN, INCANDESCENT, XENON, NONE]", "NONE");
 
@@ -1705,7 +1705,7 @@ namespace Configuration
 
             AddElement(ref snap, "exposure", "Exposure in milliseconds.", "1.0");
             AddElement(ref snap, "gain", "Analog gain", "1");
-            AddElement(ref snap, "dataformat", "format of the data [raw8, raw10, raw12, raw14, raw16, mono8, mono10, mono12, mono14, mono16, rgb24, rgb32, rgb48]", "RAW8");
+            AddElement(ref snap, "dataformat", "format of the data [raw8, raw10, raw12, raw14, raw16, mono8, mono10, mono12, mono14, mono16, bgr24, bgr32, bgr48]", "RAW8");
             AddElement(ref snap, "width", "width of image in pixels.", "640");
             AddElement(ref snap, "height", "Height of image in pixels.", "480");
             AddElement(ref snap, "x", "X offset", "0");
@@ -1726,9 +1726,6 @@ namespace Configuration
             AddElement(ref snap, "demosaicing", "Demosaicing method [NONE, FAST, SIMPLE, HIGH, HIGHER]", "SIMPLE");
             AddElement(ref snap, "ccm", "Color correction matrix [LED, DAYLIGHT, FLUORESCENT, HALOGEN, INCANDESCENT, XENON, NONE]", "NONE");
             AddElement(ref snap, "clock", "Snapshot clock selection [0 fastest].", "0");
-            // snapshotShutter matches by enum name, not by number, so "0" or "1" only select a
-            // shutter type if the name of that type contains the digit; otherwise the getter falls
-            // back to global.
             AddElement(ref snap, "shutter", "0-for global,1 for rolling", "0");
             AddElement(ref snap, "exposureDelay", "Exposure delay in ms.", "0");
             // The setter writes bool.ToString(), "True" or "False"; the getter lower-cases before
@@ -1737,9 +1734,6 @@ namespace Configuration
             AddElement(ref snap, "strobeDelay", "Delay after trigger to send strobe signal in ms", "0");
             AddElement(ref snap, "strobeDuration", "Duration of strobe signal in ms.", "5");
             AddElement(ref snap, "useBuffer", "enable or disable bufferlast frame.", "disable");
-            // This adds a second burstFrame element under snapshot; readXml and writeXml use
-            // SelectSingleNode, which only ever sees the first one.
-            AddElement(ref snap, "burstFrame", "Number of frames to capture per trigger", "1");
             AddElement(ref snap, "useHwTrigger", "enable or disable hardware trigger.", "disable");
             // No property reads or writes triggerType; it only exists in the generated file.
             AddElement(ref snap, "triggerType", "Trigger type selection [NORMAL, BULB]", "NORMAL");

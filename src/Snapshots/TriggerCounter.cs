@@ -237,17 +237,15 @@ namespace Snapshots
 
                 timerRefresh.Dispose();
 
-                // The count shown here is read before the worker stops, so frames counted after
-                // this read are not displayed. The error count is read after the worker ends.
-                val = fastTake.GetCounter();
-                TriggerCounterTB.Text = val.ToString();
-
                 fastTake.Stopwork();
                 do
                 {
 
                 } while (TakeFastWorker.IsAlive);
 
+                // Both counts are read once the worker has ended, so every frame is shown.
+                val = fastTake.GetCounter();
+                TriggerCounterTB.Text = val.ToString();
                 tbNbErrors.Text = fastTake.GetNbError().ToString();
 
                 button1.Text = "&Start";

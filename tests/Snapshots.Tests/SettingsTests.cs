@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Xml;
 using Configuration;
 using Xunit;
 using static Lumenera.USB.dll;
@@ -65,6 +67,71 @@ namespace Snapshots.Tests
             Assert.Equal("", settings.lastError);
             Assert.False(settings.Save(missing));
             Assert.NotEqual("", settings.lastError);
+        }
+
+        static XMLSettings Edited(Func<string, string> edit)
+        {
+            string file = Path.GetTempFileName();
+            new XMLSettings().Save(file);
+            File.WriteAllText(file, edit(File.ReadAllText(file)));
+            return new XMLSettings(file);
+        }
+
+        [Fact]
+        public void DemosaicingReadsHelpTextNamesAndSetterNames()
+        {
+            XMLSettings settings = new XMLSettings();
+            Assert.Equal(LucamDemosaicMethod.LUCAM_DM_SIMPLE, settings.videoDemosaicing);
+            Assert.Equal(LucamDemosaicMethod.LUCAM_DM_SIMPLE, settings.snapshotDemosaicing);
+            foreach (LucamDemosaicMethod method in Enum.GetValues(typeof(LucamDemosaicMethod)))
+            {
+                settings.videoDemosaicing = method;
+                settings.snapshotDemosaicing = method;
+                Assert.Equal(method, settings.videoDemosaicing);
+                Assert.Equal(method, settings.snapshotDemosaicing);
+            }
+            // The video section comes first.
+            settings = Edited(xml =>
+            {
+                int video = xml.IndexOf(">SIMPLE<");
+                return xml.Substring(0, video) + ">HIGHER<" + xml.Substring(video + 8).Replace(">SIMPLE<", ">high<");
+            });
+            Assert.Equal(LucamDemosaicMethod.LUCAM_DM_HIGHER, settings.videoDemosaicing);
+            Assert.Equal(LucamDemosaicMethod.LUCAM_DM_HIGH, settings.snapshotDemosaicing);
+        }
+
+        [Fact]
+        public void ShutterReadsHelpTextDigitsAndSetterNames()
+        {
+            XMLSettings settings = new XMLSettings();
+            Assert.Equal(LucamShutterType.LUCAM_SHUTTER_TYPE_GLOBAL, settings.snapshotShutter);
+            settings.snapshotShutter = LucamShutterType.LUCAM_SHUTTER_TYPE_ROLLING;
+            Assert.Equal(LucamShutterType.LUCAM_SHUTTER_TYPE_ROLLING, settings.snapshotShutter);
+            settings = Edited(xml => xml.Replace("rolling\">0<", "rolling\">1<"));
+            Assert.Equal(LucamShutterType.LUCAM_SHUTTER_TYPE_ROLLING, settings.snapshotShutter);
+        }
+
+        [Fact]
+        public void DefaultDocumentHelpNamesWhatTheGettersRead()
+        {
+            string file = Path.GetTempFileName();
+            new XMLSettings().Save(file);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(file);
+            Assert.Equal(1, doc.SelectNodes("/settings/snapshot/burstFrame").Count);
+            foreach (XmlElement element in doc.SelectNodes("/settings/*/dataformat"))
+            {
+                string help = element.GetAttribute("help");
+                string[] names = help.Substring(help.IndexOf('[') + 1).TrimEnd(']').Split(',').Select(name => name.Trim()).ToArray();
+                Assert.Equal(13, names.Length);
+                foreach (string name in names)
+                {
+                    element.InnerText = name;
+                    doc.Save(file);
+                    XMLSettings settings = new XMLSettings(file);
+                    Assert.Equal(name.ToUpper(), element.ParentNode.Name == "video" ? settings.videoDataFormat.ToString() : settings.snapshotDataFormat.ToString());
+                }
+            }
         }
     }
 }

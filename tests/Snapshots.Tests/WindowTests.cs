@@ -82,17 +82,28 @@ namespace Snapshots.Tests
             return counter;
         }
 
+        /// <summary>
+        /// Counts the frames that the camera delivers, beside the counter's own count.
+        /// </summary>
+        static int[] CountFrames(IntPtr camera)
+        {
+            int[] frames = new int[1];
+            dll.LucamAddSnapshotCallback(camera, (context, data, size) => Interlocked.Increment(ref frames[0]), IntPtr.Zero);
+            return frames;
+        }
+
         [Fact]
-        public void TriggerCounterCountsCapturedFrames()
+        public void TriggerCounterShowsEveryCapturedFrame()
         {
             IntPtr camera = dll.LucamCameraOpen(1);
+            int[] captured = CountFrames(camera);
             TriggerCounter counter = StartCounter(camera, api.GetFormat(camera));
             Ui.Pump(1200);
             TextBox frames = Ui.Find<TextBox>(counter, "TriggerCounterTB");
             Assert.True(int.Parse(frames.Text) > 0);
             Ui.Find<Button>(counter, "button1").PerformClick();
             Assert.Equal("&Start", Ui.Find<Button>(counter, "button1").Text);
-            Assert.True(int.Parse(frames.Text) > 10);
+            Assert.Equal(captured[0].ToString(), frames.Text);
             Assert.Equal("0", Ui.Find<TextBox>(counter, "tbNbErrors").Text);
         }
 
@@ -114,16 +125,14 @@ namespace Snapshots.Tests
         public void ClosingTheCounterStopsCapturing()
         {
             IntPtr camera = dll.LucamCameraOpen(1);
-            int frames = 0;
-            LucamStreamingCallback count = (context, data, size) => Interlocked.Increment(ref frames);
-            dll.LucamAddSnapshotCallback(camera, count, IntPtr.Zero);
+            int[] frames = CountFrames(camera);
             TriggerCounter counter = StartCounter(camera, api.GetFormat(camera));
             Ui.Pump(300);
             counter.Close();
-            int seen = frames;
+            int seen = frames[0];
             Thread.Sleep(200);
             Assert.True(seen > 0);
-            Assert.Equal(seen, frames);
+            Assert.Equal(seen, frames[0]);
         }
 
         [Fact]
