@@ -48,25 +48,37 @@ namespace Snapshots
                     api.LastErrorString(hCam)));
                 return;
             }
+            editImageFormat.cameraHandle = hCam;
 
+            // A format the camera refuses is reported and leaves the camera buttons disabled.
             EditFrameFormat frame = new EditFrameFormat(hCam);
-            frame.DownloadFromCamera();
-            frame.width = settings.snapshotWidth;
-            frame.heigth = settings.snapshotHeight;
-            frame.x = settings.snapshotX;
-            frame.y = settings.snapshotY;
-            frame.samplingX = (short)settings.snapshotXSampling;
-            frame.samplingY = (short)settings.snapshotYSampling;
-            frame.binningX = settings.snapshotBinning;
-            frame.binningY = settings.snapshotBinning;
-            XMLSettings.DataFormat data = settings.snapshotDataFormat;
-            if ((data >= XMLSettings.DataFormat.RAW10 && data <= XMLSettings.DataFormat.RAW16)
-                || (data >= XMLSettings.DataFormat.MONO10 && data <= XMLSettings.DataFormat.MONO16))
-                frame.pixelFormat = LucamPixelFormat.PIXELFORMAT16;
-            else
-                frame.pixelFormat = LucamPixelFormat.PIXELFORMAT8;
-            // Uploaded so that fast frames use the snapshot format too.
-            frame.UploadToCamera();
+            try
+            {
+                frame.DownloadFromCamera();
+                frame.width = settings.snapshotWidth;
+                frame.heigth = settings.snapshotHeight;
+                frame.x = settings.snapshotX;
+                frame.y = settings.snapshotY;
+                frame.samplingX = (short)settings.snapshotXSampling;
+                frame.samplingY = (short)settings.snapshotYSampling;
+                frame.binningX = settings.snapshotBinning;
+                frame.binningY = settings.snapshotBinning;
+                XMLSettings.DataFormat data = settings.snapshotDataFormat;
+                if ((data >= XMLSettings.DataFormat.RAW10 && data <= XMLSettings.DataFormat.RAW16)
+                    || (data >= XMLSettings.DataFormat.MONO10 && data <= XMLSettings.DataFormat.MONO16))
+                    frame.pixelFormat = LucamPixelFormat.PIXELFORMAT16;
+                else
+                    frame.pixelFormat = LucamPixelFormat.PIXELFORMAT8;
+                // Uploaded so that fast frames use the snapshot format too.
+                frame.UploadToCamera();
+            }
+            catch (LucamException)
+            {
+                MessageBox.Show(string.Format("Error #{0}: {1}",
+                    api.LastError(hCam),
+                    api.LastErrorString(hCam)));
+                return;
+            }
 
             snap.Format = frame.format;
             snap.Exposure = settings.snapshotExposure;
@@ -75,7 +87,6 @@ namespace Snapshots
             conversion.DemosaicMethod = settings.snapshotDemosaicing;
             conversion.CorrectionMatrix = settings.snapshotCcm;
 
-            editImageFormat.cameraHandle = hCam;
             SnapshotBtn.Enabled = true;
             TriggerCounterBtn.Enabled = true;
             GpioBtn.Enabled = true;
