@@ -218,9 +218,13 @@ namespace Snapshots
                             {
                                 fileN = fileN + ".tiff";
                             }
-                            // TIFF is written from the demosaiced buffer, 24-bit for 8-bit frames
-                            // and 48-bit for 16-bit frames.
-                            if (m_lpPf == LucamPixelFormat.PIXELFORMAT8)
+                            // A mono frame is written as captured. A colour one is written from the
+                            // demosaiced buffer, 24-bit for 8-bit frames and 48-bit for 16-bit frames.
+                            if (m_bMonochrome)
+                            {
+                                dll.LucamSaveImageEx(m_iCam, m_iWidth, m_iHeight, m_lpPf, pdata, fileN);
+                            }
+                            else if (m_lpPf == LucamPixelFormat.PIXELFORMAT8)
                             {
                                 dll.LucamSaveImageEx(m_iCam, m_iWidth, m_iHeight, LucamPixelFormat.PIXELFORMAT24, rgbImage, fileN);
                             }

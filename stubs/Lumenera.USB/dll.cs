@@ -289,8 +289,8 @@ namespace Lumenera.USB
 
         /// <summary>
         /// Writes by the file's extension: .bmp from a 24-bit image, .tif or .tiff from a 24- or
-        /// 48-bit one (blue, green, red, rows bottom-up as the conversions make them), .raw the
-        /// bytes as given.
+        /// 48-bit one (blue, green, red, rows bottom-up as the conversions make them) or from an
+        /// 8- or 16-bit grey frame (rows top first as captured), .raw the bytes as given.
         /// </summary>
         public static bool LucamSaveImageEx(IntPtr hCamera, int width, int height, LucamPixelFormat pixelFormat, byte[] data, string file)
         {
@@ -307,6 +307,9 @@ namespace Lumenera.USB
                     else if ((extension == ".tif" || extension == ".tiff")
                         && (pixelFormat == LucamPixelFormat.PIXELFORMAT24 || pixelFormat == LucamPixelFormat.PIXELFORMAT48))
                         SaveTiff(width, height, pixelFormat == LucamPixelFormat.PIXELFORMAT48 ? 2 : 1, data, file);
+                    else if ((extension == ".tif" || extension == ".tiff")
+                        && (pixelFormat == LucamPixelFormat.PIXELFORMAT8 || pixelFormat == LucamPixelFormat.PIXELFORMAT16))
+                        SaveGreyTiff(width, height, pixelFormat == LucamPixelFormat.PIXELFORMAT16 ? 2 : 1, data, file);
                     else
                         throw EmulatedCamera.Fail(LucamError.UnsupportedFile, string.Format("Cannot save a {0} image as {1}.", pixelFormat, file));
                 }
@@ -329,18 +332,40 @@ namespace Lumenera.USB
             }
         }
 
+        static Tiff OpenTiff(int width, int height, int samples, int bytes, Photometric photometric, string file)
+        {
+            Tiff tiff = Tiff.Open(file, "w");
+            if (tiff == null)
+                throw EmulatedCamera.Fail(LucamError.FileError, "Cannot create " + file);
+            tiff.SetField(TiffTag.IMAGEWIDTH, width);
+            tiff.SetField(TiffTag.IMAGELENGTH, height);
+            tiff.SetField(TiffTag.SAMPLESPERPIXEL, samples);
+            tiff.SetField(TiffTag.BITSPERSAMPLE, 8 * bytes);
+            tiff.SetField(TiffTag.PHOTOMETRIC, photometric);
+            tiff.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+            return tiff;
+        }
+
+        /// <summary>
+        /// One grey sample a pixel; 16-bit samples stay in the frame's little-endian order.
+        /// </summary>
+        static void SaveGreyTiff(int width, int height, int bytes, byte[] data, string file)
+        {
+            using (Tiff tiff = OpenTiff(width, height, 1, bytes, Photometric.MINISBLACK, file))
+            {
+                byte[] row = new byte[width * bytes];
+                for (int y = 0; y < height; y++)
+                {
+                    Array.Copy(data, y * row.Length, row, 0, row.Length);
+                    tiff.WriteScanline(row, y);
+                }
+            }
+        }
+
         static void SaveTiff(int width, int height, int bytes, byte[] data, string file)
         {
-            using (Tiff tiff = Tiff.Open(file, "w"))
+            using (Tiff tiff = OpenTiff(width, height, 3, bytes, Photometric.RGB, file))
             {
-                if (tiff == null)
-                    throw EmulatedCamera.Fail(LucamError.FileError, "Cannot create " + file);
-                tiff.SetField(TiffTag.IMAGEWIDTH, width);
-                tiff.SetField(TiffTag.IMAGELENGTH, height);
-                tiff.SetField(TiffTag.SAMPLESPERPIXEL, 3);
-                tiff.SetField(TiffTag.BITSPERSAMPLE, 8 * bytes);
-                tiff.SetField(TiffTag.PHOTOMETRIC, Photometric.RGB);
-                tiff.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
                 int rowLength = width * 3 * bytes;
                 byte[] row = new byte[rowLength];
                 for (int y = 0; y < height; y++)
