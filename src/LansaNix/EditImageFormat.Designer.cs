@@ -105,6 +105,7 @@ namespace LansaNix
             this.buttonCenter.TabIndex = 4;
             this.buttonCenter.Text = "Cen&ter";
             this.buttonCenter.UseVisualStyleBackColor = true;
+            this.buttonCenter.Click += new System.EventHandler(this.buttonCenter_Click);
             // 
             // ButtonMax
             // 
@@ -114,6 +115,7 @@ namespace LansaNix
             this.ButtonMax.TabIndex = 3;
             this.ButtonMax.Text = "Ma&x";
             this.ButtonMax.UseVisualStyleBackColor = true;
+            this.ButtonMax.Click += new System.EventHandler(this.ButtonMax_Click);
             // 
             // checkBox16Bit
             // 

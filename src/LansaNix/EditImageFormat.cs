@@ -191,5 +191,26 @@ namespace LansaNix
             }
         }
 
+        /// <summary>
+        /// Sets the offsets so that the width and height sit in the middle of the sensor, rounded
+        /// down to the offset step. A sensor 1280 wide and a width of 640 give an X of 320.
+        /// </summary>
+        private void buttonCenter_Click(object sender, EventArgs e)
+        {
+            numericUpDownX.Value = Math.Floor((numericUpDownWidth.Maximum - numericUpDownWidth.Value) / 2 / numericUpDownX.Increment) * numericUpDownX.Increment;
+            numericUpDownY.Value = Math.Floor((numericUpDownHeight.Maximum - numericUpDownHeight.Value) / 2 / numericUpDownY.Increment) * numericUpDownY.Increment;
+        }
+
+        /// <summary>
+        /// Sets the full sensor: the largest width and height at offset 0, 0.
+        /// </summary>
+        private void ButtonMax_Click(object sender, EventArgs e)
+        {
+            numericUpDownWidth.Value = numericUpDownWidth.Maximum;
+            numericUpDownHeight.Value = numericUpDownHeight.Maximum;
+            numericUpDownX.Value = 0;
+            numericUpDownY.Value = 0;
+        }
+
     }
 }

@@ -38,6 +38,25 @@ namespace Snapshots.Tests
         }
 
         [Fact]
+        public void CenterAndMaxSetTheOffsetsAndTheFullSensor()
+        {
+            EditImageFormat control = new EditImageFormat();
+            control.cameraHandle = dll.LucamCameraOpen(1);
+            NumericUpDown width = Ui.Find<NumericUpDown>(control, "numericUpDownWidth");
+            NumericUpDown height = Ui.Find<NumericUpDown>(control, "numericUpDownHeight");
+            NumericUpDown x = Ui.Find<NumericUpDown>(control, "numericUpDownX");
+            NumericUpDown y = Ui.Find<NumericUpDown>(control, "numericUpDownY");
+            MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            width.Value = 640;
+            height.Value = 480;
+            click.Invoke(Ui.Find<Button>(control, "buttonCenter"), new object[] { EventArgs.Empty });
+            Assert.Equal(320, x.Value);
+            Assert.Equal(272, y.Value);
+            click.Invoke(Ui.Find<Button>(control, "ButtonMax"), new object[] { EventArgs.Empty });
+            Assert.Equal(new decimal[] { 1280, 1024, 0, 0 }, new[] { width.Value, height.Value, x.Value, y.Value });
+        }
+
+        [Fact]
         public void CameraErrorClearsTheHandle()
         {
             EditImageFormat control = new EditImageFormat();
