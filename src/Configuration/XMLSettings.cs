@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using System.Globalization;
 using System.Drawing;
 using static Lumenera.USB.dll;
  
@@ -234,14 +235,13 @@ namespace Configuration
                 String str = readXml(_digital, "gamma");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    // Convert.ToSingle and the setter's ToString both follow the current culture,
-                    // so a file written with a comma decimal separator may fail to parse or be
-                    // misread under a culture that uses a period.
-                    val = Convert.ToSingle(str);
+                    // Read and written with a period as the decimal separator, as in the defaults,
+                    // whatever the current culture.
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_digital, "gamma", value.ToString()); }
+            set { writeXml(_digital, "gamma", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// Digital brigthness
@@ -254,11 +254,11 @@ namespace Configuration
                 String str = readXml(_digital, "brightness");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_digital, "brightness", value.ToString()); }
+            set { writeXml(_digital, "brightness", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// Digital constrast.
@@ -271,11 +271,11 @@ namespace Configuration
                 String str = readXml(_digital, "contrast");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_digital, "contrast", value.ToString()); }
+            set { writeXml(_digital, "contrast", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -289,11 +289,11 @@ namespace Configuration
                 String str = readXml(_digital, "hue");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_digital, "hue", value.ToString()); }
+            set { writeXml(_digital, "hue", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -307,11 +307,11 @@ namespace Configuration
                 String str = readXml(_digital, "saturation");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_digital, "saturation", value.ToString()); }
+            set { writeXml(_digital, "saturation", value.ToString(CultureInfo.InvariantCulture)); }
         }
         #endregion
 
@@ -328,11 +328,11 @@ namespace Configuration
                 String str = readXml(_video, "exposure");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "exposure", value.ToString()); }
+            set { writeXml(_video, "exposure", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// Video Gain
@@ -345,11 +345,11 @@ namespace Configuration
                 String str = readXml(_video, "gain");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gain", value.ToString()); }
+            set { writeXml(_video, "gain", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -363,11 +363,11 @@ namespace Configuration
                 String str = readXml(_video, "frameRate");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "frameRate", value.ToString()); }
+            set { writeXml(_video, "frameRate", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -597,11 +597,11 @@ namespace Configuration
                 String str = readXml(_video, "gainRed");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainRed", value.ToString()); }
+            set { writeXml(_video, "gainRed", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -615,11 +615,11 @@ namespace Configuration
                 String str = readXml(_video, "gainGreen1");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainGreen1", value.ToString()); }
+            set { writeXml(_video, "gainGreen1", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -633,11 +633,11 @@ namespace Configuration
                 String str = readXml(_video, "gainGreen2");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainGreen2", value.ToString()); }
+            set { writeXml(_video, "gainGreen2", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -651,11 +651,11 @@ namespace Configuration
                 String str = readXml(_video, "gainBlue");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainBlue", value.ToString()); }
+            set { writeXml(_video, "gainBlue", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -669,11 +669,11 @@ namespace Configuration
                 String str = readXml(_video, "gainRedDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainRedDigital", value.ToString()); }
+            set { writeXml(_video, "gainRedDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -687,11 +687,11 @@ namespace Configuration
                 String str = readXml(_video, "gainGreenDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainGreenDigital", value.ToString()); }
+            set { writeXml(_video, "gainGreenDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// Digital blue gain factor.
@@ -700,17 +700,15 @@ namespace Configuration
         {
             get
             {
-                // The fallback here is 0, unlike the red and green digital gains, which fall back
-                // to 1.
-                float val = 0.0f;
+                float val = 1.0f;
                 String str = readXml(_video, "gainBlueDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_video, "gainBlueDigital", value.ToString()); }
+            set { writeXml(_video, "gainBlueDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
 
@@ -743,11 +741,11 @@ namespace Configuration
                 String str = readXml(_video, "gainDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    out_value = Convert.ToSingle(str);
+                    out_value = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return out_value;
             }
-            set { writeXml(_video, "gainDigital", value.ToString()); }
+            set { writeXml(_video, "gainDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
 
@@ -860,11 +858,11 @@ namespace Configuration
                 String str = readXml(_snap, "exposure");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "exposure", value.ToString()); }
+            set { writeXml(_snap, "exposure", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// Snapshot Gain
@@ -877,11 +875,11 @@ namespace Configuration
                 String str = readXml(_snap, "gain");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gain", value.ToString()); }
+            set { writeXml(_snap, "gain", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// snapshot clock.
@@ -1075,11 +1073,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainRed");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainRed", value.ToString()); }
+            set { writeXml(_snap, "gainRed", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1093,11 +1091,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainGreen1");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainGreen1", value.ToString()); }
+            set { writeXml(_snap, "gainGreen1", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1111,11 +1109,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainGreen2");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainGreen2", value.ToString()); }
+            set { writeXml(_snap, "gainGreen2", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1129,11 +1127,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainBlue");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainBlue", value.ToString()); }
+            set { writeXml(_snap, "gainBlue", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1147,11 +1145,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainRedDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainRedDigital", value.ToString()); }
+            set { writeXml(_snap, "gainRedDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1165,11 +1163,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainGreenDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainGreenDigital", value.ToString()); }
+            set { writeXml(_snap, "gainGreenDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
         /// Digital blue gain factor.
@@ -1178,17 +1176,15 @@ namespace Configuration
         {
             get
             {
-                // The fallback here is 0, unlike the red and green digital gains, which fall back
-                // to 1.
-                float val = 0.0f;
+                float val = 1.0f;
                 String str = readXml(_snap, "gainBlueDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    val = Convert.ToSingle(str);
+                    val = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return val;
             }
-            set { writeXml(_snap, "gainBlueDigital", value.ToString()); }
+            set { writeXml(_snap, "gainBlueDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
 
@@ -1221,11 +1217,11 @@ namespace Configuration
                 String str = readXml(_snap, "gainDigital");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    out_value = Convert.ToSingle(str);
+                    out_value = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return out_value;
             }
-            set { writeXml(_snap, "gainDigital", value.ToString()); }
+            set { writeXml(_snap, "gainDigital", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1353,11 +1349,11 @@ namespace Configuration
                 String str = readXml(_snap, "exposureDelay");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    f = Convert.ToSingle(str);
+                    f = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return f;
             }
-            set { writeXml(_snap, "exposureDelay", value.ToString()); }
+            set { writeXml(_snap, "exposureDelay", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1392,11 +1388,11 @@ namespace Configuration
                 String str = readXml(_snap, "strobeDelay");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    f = Convert.ToSingle(str);
+                    f = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return f;
             }
-            set { writeXml(_snap, "strobeDelay", value.ToString()); }
+            set { writeXml(_snap, "strobeDelay", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
 
@@ -1412,11 +1408,11 @@ namespace Configuration
                 String str = readXml(_snap, "strobeDuration");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    f = Convert.ToSingle(str);
+                    f = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return f;
             }
-            set { writeXml(_snap, "strobeDuration", value.ToString()); }
+            set { writeXml(_snap, "strobeDuration", value.ToString(CultureInfo.InvariantCulture)); }
         }
 
         /// <summary>
@@ -1491,11 +1487,11 @@ namespace Configuration
                 String str = readXml(_snap, "timeout");
                 if (!String.IsNullOrEmpty(str))
                 {
-                    f = Convert.ToSingle(str);
+                    f = Convert.ToSingle(str, CultureInfo.InvariantCulture);
                 }
                 return f;
             }
-            set { writeXml(_snap, "timeout", value.ToString()); }
+            set { writeXml(_snap, "timeout", value.ToString(CultureInfo.InvariantCulture)); }
         }
         #endregion
 

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Xml;
 using Configuration;
 using Xunit;
@@ -42,6 +44,26 @@ namespace Snapshots.Tests
             Assert.True(loaded.videoBinning);
             Assert.Equal(LucamCorrectionMatrix.XENON, loaded.snapshotCcm);
             Assert.Equal(XMLSettings.DataFormat.MONO12, loaded.snapshotDataFormat);
+        }
+
+        [Fact]
+        public void NumbersKeepTheirPeriodUnderACommaCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string file = Path.GetTempFileName();
+                XMLSettings settings = new XMLSettings();
+                Assert.Equal(1.0f, settings.snapshotExposure);
+                settings.videoGain = 2.5f;
+                settings.Save(file);
+                Assert.Contains(">2.5</gain>", File.ReadAllText(file));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
