@@ -29,8 +29,8 @@ namespace Snapshots
         bool m_bLitleEndian = false;
         int m_iBitDepth = 0;
         /// <summary>
-        /// Builds the displayed bitmap from one captured frame. Mono frames are copied straight
-        /// into a bitmap and the constructor returns early; colour frames are first demosaiced into
+        /// Builds the displayed bitmap from one captured frame. Mono frames are copied into a grey
+        /// bitmap and the constructor returns early; colour frames are first demosaiced into
         /// rgbImage.
         /// </summary>
         public imageDisplay(IntPtr camera, string title, byte[] rawImage, int width, int height, LucamPixelFormat pixel, LucamConversion conversion)
@@ -76,9 +76,10 @@ namespace Snapshots
                     {
                         myImage = new Bitmap(width, height, PixelFormat.Format8bppIndexed);
                         rd = myImage.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed, rd);
-                        // Copies the frame as one block, so rows line up only when the locked
-                        // stride equals width, which GDI+ rounds up to a multiple of 4 bytes.
-                        Marshal.Copy(pdata, 0, rd.Scan0, width * height);
+                        // Copied row by row, since GDI+ rounds each locked row up to a multiple
+                        // of 4 bytes.
+                        for (int row = 0; row < height; row++)
+                            Marshal.Copy(pdata, row * width, rd.Scan0 + row * rd.Stride, width);
 
                         myImage.UnlockBits(rd);
                         // The Palette getter returns a copy, so the grey ramp only takes effect
@@ -94,15 +95,22 @@ namespace Snapshots
                     }
                     else
                     {
-                        myImage = new Bitmap(width, height, PixelFormat.Format16bppGrayScale);
+                        // GDI+ cannot draw 16bpp grey, so the top 8 of the m_iBitDepth bits are
+                        // shown with the grey palette; pdata keeps the full depth for saving.
+                        myImage = new Bitmap(width, height, PixelFormat.Format8bppIndexed);
 
-                        rd = myImage.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format16bppGrayScale, rd);
-                        // Copies the whole raw buffer, so rawImage must hold no more than
-                        // width*height*2 bytes.
-                        Marshal.Copy(pdata, 0, rd.Scan0, pdata.Length);
+                        rd = myImage.LockBits(rect, System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format8bppIndexed, rd);
+                        byte[] grey = new byte[rd.Stride * height];
+                        for (int i = 0; i < width * height; i++)
+                        {
+                            int sample = m_bLitleEndian ? pdata[2 * i] | pdata[2 * i + 1] << 8 : pdata[2 * i] << 8 | pdata[2 * i + 1];
+                            grey[i / width * rd.Stride + i % width] = (byte)(sample >> (m_iBitDepth - 8));
+                        }
+                        Marshal.Copy(grey, 0, rd.Scan0, grey.Length);
 
 
                         myImage.UnlockBits(rd);
+                        myImage.Palette = Create8bitMonoPalette(myImage.Palette);
                         myImage.RotateFlip(RotateFlipType.RotateNoneFlipNone);
                         imagePB.Width = myImage.Width;
                         imagePB.Height = myImage.Height;
@@ -144,14 +152,16 @@ namespace Snapshots
                 if (pixel == LucamPixelFormat.PIXELFORMAT8)
                 {
                     data = myImage.LockBits(rect1, System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format24bppRgb, data);
-                    Marshal.Copy(rgbImage, 0, data.Scan0, width * height * 3);
+                    for (int row = 0; row < height; row++)
+                        Marshal.Copy(rgbImage, row * width * 3, data.Scan0 + row * data.Stride, width * 3);
                     myImage.UnlockBits(data);
                 }
                 else
                 {
                     data = myImage.LockBits(rect1, System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format48bppRgb, data);
                     // Two bytes per channel, e.g. 1280x1024 at 48bpp is 7,864,320 bytes.
-                    Marshal.Copy(rgbImage, 0, data.Scan0, width * height * 3 * 2);
+                    for (int row = 0; row < height; row++)
+                        Marshal.Copy(rgbImage, row * width * 6, data.Scan0 + row * data.Stride, width * 6);
                     myImage.UnlockBits(data);
                 }
 
@@ -166,6 +176,14 @@ namespace Snapshots
 
         private void imageDisplay_Load(object sender, EventArgs e)
         {
+            // No image was made when the conversion failed, which has been reported, so the
+            // window closes with nothing to save.
+            if (myImage == null)
+            {
+                imageSave = true;
+                Close();
+                return;
+            }
             refreshImage();
         }
 
@@ -298,17 +316,17 @@ namespace Snapshots
             Size = new Size(workingRectangle.Width - 10, workingRectangle.Height - 30);
             Location = new Point(5, 5);
 
-            if (Width > imagePB.Width)
+            if (ClientSize.Width > imagePB.Width)
             {
-                Width = imagePB.Width;
+                ClientSize = new Size(imagePB.Width, ClientSize.Height);
             }
-            if (Height > imagePB.Height)
+            if (ClientSize.Height > imagePB.Bottom)
             {
-                Height = imagePB.Height;
+                ClientSize = new Size(ClientSize.Width, imagePB.Bottom);
             }
             
 
-            if (imagePB.Width <= Width && imagePB.Height <= Height)
+            if (imagePB.Width <= ClientSize.Width && imagePB.Bottom <= ClientSize.Height)
             {
                 AutoScroll = false;
                 FormBorderStyle = FormBorderStyle.Fixed3D;
@@ -373,7 +391,9 @@ namespace Snapshots
             try
             {
                 MemoryStream tmp = new MemoryStream(byteArrayIn);
+                Bitmap blank = returnImage;
                 returnImage = new Bitmap(tmp);
+                blank.Dispose();
             }
             catch (Exception ex)
             {

@@ -16,15 +16,18 @@ namespace Snapshots.Tests
         /// A full-sensor snapshot of a new camera, shown in an image window that is never closed,
         /// since closing it unsaved opens the save dialog.
         /// </summary>
-        static Bitmap Snapshot(bool mono, out imageDisplay display)
+        static Bitmap Snapshot(bool mono, out imageDisplay display, LucamPixelFormat pixel = LucamPixelFormat.PIXELFORMAT8)
         {
             IntPtr camera = dll.LucamCameraOpen(1);
             if (mono)
                 EmulatedCamera.FromHandle(camera).ColorFormat = 0;
-            LucamSnapshot snap = new LucamSnapshot { Exposure = 1, Gain = 1, Format = api.GetFormat(camera) };
-            byte[] frame = new byte[1280 * 1024];
+            LucamFrameFormat format = api.GetFormat(camera);
+            format.PixelFormat = pixel;
+            api.SetFormat(camera, format, api.GetFrameRate(camera));
+            LucamSnapshot snap = new LucamSnapshot { Exposure = 1, Gain = 1, Format = format };
+            byte[] frame = new byte[1280 * 1024 * (pixel == LucamPixelFormat.PIXELFORMAT16 ? 2 : 1)];
             Assert.True(dll.LucamTakeSnapshot(camera, ref snap, frame));
-            display = new imageDisplay(camera, "Snapshot", frame, 1280, 1024, LucamPixelFormat.PIXELFORMAT8, new LucamConversion());
+            display = new imageDisplay(camera, "Snapshot", frame, 1280, 1024, pixel, new LucamConversion());
             return (Bitmap)Ui.Find<PictureBox>(display, "imagePB").Image;
         }
 
@@ -53,6 +56,12 @@ namespace Snapshots.Tests
             Color bottom = image.GetPixel(640, 1023);
             Assert.Equal(top.R, top.B);
             Assert.True(bottom.R > top.R + 60);
+
+            // A 16-bit frame is shown from its top 8 bits.
+            Bitmap deep = Snapshot(true, out display, LucamPixelFormat.PIXELFORMAT16);
+            Assert.Equal(PixelFormat.Format8bppIndexed, deep.PixelFormat);
+            Assert.InRange(deep.GetPixel(640, 0).R, top.R - 1, top.R + 1);
+            Assert.InRange(deep.GetPixel(640, 1023).R, bottom.R - 1, bottom.R + 1);
         }
 
         [Fact]
@@ -63,6 +72,7 @@ namespace Snapshots.Tests
             PictureBox picture = Ui.Find<PictureBox>(display, "imagePB");
             picture.ContextMenuStrip.Items.Cast<ToolStripMenuItem>().First(item => item.Text == "25%").PerformClick();
             Assert.Equal(new Size(320, 256), picture.Size);
+            Assert.True(display.ClientRectangle.Contains(picture.Bounds));
             ToolStripMenuItem zoom = (ToolStripMenuItem)((ToolStripMenuItem)display.MainMenuStrip.Items[0]).DropDownItems[1];
             Assert.Equal(new[] { "25%" }, zoom.DropDownItems.Cast<ToolStripMenuItem>().Where(item => item.Checked).Select(item => item.Text));
             Assert.Equal(new[] { "25%" }, picture.ContextMenuStrip.Items.Cast<ToolStripMenuItem>().Where(item => item.Checked).Select(item => item.Text));
