@@ -1424,14 +1424,22 @@ namespace Snapshots
 
                 }
 
-                // Convert.ToInt32 throws FormatException on text that is not a number. The throw
-                // happens after myState has been replaced and the pre-set write has been made, and
-                // before the timer exists.
-                myState.ActiveTime = Convert.ToInt32(ActiveTimeTB.Text);
-                // InactiveTime ends up as the full period, inactive plus active, and is used as
-                // both the first delay and the repeat interval. Example: 290 and 10 give a 300 ms
-                // period, with the pin active for 10 ms of each period.
-                myState.InactiveTime = Convert.ToInt32(InactiveTimeTB.Text) + myState.ActiveTime;
+                // Text that is not a number is reported and nothing starts. This comes after
+                // myState has been replaced and the pre-set write has been made, and before the
+                // timer exists.
+                try
+                {
+                    myState.ActiveTime = Convert.ToInt32(ActiveTimeTB.Text);
+                    // InactiveTime ends up as the full period, inactive plus active, and is used as
+                    // both the first delay and the repeat interval. Example: 290 and 10 give a 300 ms
+                    // period, with the pin active for 10 ms of each period.
+                    myState.InactiveTime = Convert.ToInt32(InactiveTimeTB.Text) + myState.ActiveTime;
+                }
+                catch (FormatException ex)
+                {
+                    MessageBox.Show(ex.Message);
+                    return;
+                }
                 // The Timer's only reference is kept in myState.TimerRef. That is the same object
                 // that is passed to the callback, which disposes it.
                 System.Threading.Timer stateTimer = new System.Threading.Timer(timerDelegate, myState, myState.InactiveTime, myState.InactiveTime);
@@ -1574,7 +1582,16 @@ namespace Snapshots
             int toggleTime;
             // The pulse length comes from the periodic group's active-time box. Fractional text is
             // accepted and rounded, so "10.6" gives 11 ms.
-            Single time = (float)Convert.ToSingle(ActiveTimeTB.Text);
+            Single time;
+            try
+            {
+                time = (float)Convert.ToSingle(ActiveTimeTB.Text);
+            }
+            catch (FormatException ex)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             toggleTime = Convert.ToInt32(Math.Round(time));
             dll.LucamGpioRead(camera, ref gpoValue, ref gpiValue);
