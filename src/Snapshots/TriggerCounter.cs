@@ -185,9 +185,13 @@ namespace Snapshots
                 if (TakeFastWorker.IsAlive)
                 {
 
-                    // The timer is disposed before the worker is stopped, so no new refresh is
-                    // queued while the form closes.
-                    timerRefresh.Dispose();
+                    // The timer is disposed, and a tick that is already running is waited for,
+                    // before the worker is stopped, so no refresh is queued once the form closes.
+                    using (ManualResetEvent ticked = new ManualResetEvent(false))
+                    {
+                        timerRefresh.Dispose(ticked);
+                        ticked.WaitOne();
+                    }
 
                     fastTake.Stopwork();
 
