@@ -77,19 +77,18 @@ namespace LansaNix
                         dll.LucamPropertyFlag flags;
                         float tmp = 0;
 
-                        tmp = api.GetProperty(_hCamera,(dll.LucamProperty)dll.LucamProperty.MAXIMUM_HORIZONTAL_RESOLUTION);
+                        tmp = api.GetProperty(_hCamera,dll.LucamProperty.MAXIMUM_HORIZONTAL_RESOLUTION);
                         _sensor.x.max = Convert.ToInt32(tmp);
-                        dll.LucamGetProperty(_hCamera, (dll.LucamProperty)dll.LucamProperty.MINIMUM_HORIZONTAL_RESOLUTION, out tmp, out flags);
+                        dll.LucamGetProperty(_hCamera, dll.LucamProperty.MINIMUM_HORIZONTAL_RESOLUTION, out tmp, out flags);
 
 
                         _sensor.x.min = Convert.ToInt32(tmp);
                         // The step is the smallest resolution, so width and height change only in
                         // whole multiples of it.
                         _sensor.x.inc = _sensor.x.min;
-                        tmp = 0;
-                        _sensor.y.max = Convert.ToInt32(api.GetProperty(_hCamera, (dll.LucamProperty)dll.LucamProperty.MAXIMUM_VERTICAL_RESOLUTION));
+                        _sensor.y.max = Convert.ToInt32(api.GetProperty(_hCamera, dll.LucamProperty.MAXIMUM_VERTICAL_RESOLUTION));
 
-                        dll.LucamGetProperty(_hCamera, (dll.LucamProperty)dll.LucamProperty.MINIMUM_VERTICAL_RESOLUTION, out tmp, out flags);
+                        dll.LucamGetProperty(_hCamera, dll.LucamProperty.MINIMUM_VERTICAL_RESOLUTION, out tmp, out flags);
 
                         _sensor.y.min = Convert.ToInt32(tmp);
                         _sensor.y.inc = _sensor.y.min;
@@ -153,17 +152,15 @@ namespace LansaNix
                         checkBox16Bit.Checked = false;
                         checkBoxBinning.Checked = false;
                     }
-                    catch (LucamException ex)
+                    catch (LucamException)
                     {
-                        string str = ex.Message;
                         // A camera error clears the handle, so the getter reports no camera. Other
                         // exceptions keep the handle, and the inputs may be left only partly
                         // updated.
                         _hCamera = IntPtr.Zero;
                     }
-                    catch(Exception lex)
+                    catch(Exception)
                     {
-                        string str = lex.Message;
                     }
                 }
             }
