@@ -26,7 +26,7 @@ namespace Snapshots
         bool imageSave;
         double zoomFactor = 1.0;
         bool m_bMonochrome = false;
-        bool m_bLitleEndian = false;
+        bool m_bLittleEndian = false;
         int m_iBitDepth = 0;
         /// <summary>
         /// Builds the displayed bitmap from one captured frame. Mono frames are copied into a grey
@@ -41,7 +41,7 @@ namespace Snapshots
             m_iCam = camera;
             m_lpPf = pixel;
             m_lcConversion = conversion;
-            m_bLitleEndian = Lumenera.USB.api.IsFormatLittleEndian(camera);
+            m_bLittleEndian = Lumenera.USB.api.IsFormatLittleEndian(camera);
             m_iHeight = height;
             m_iWidth = width;
             m_bMonochrome = false;
@@ -58,8 +58,6 @@ namespace Snapshots
             size = width * height;
             if (pixel == LucamPixelFormat.PIXELFORMAT16)
                 size = size * 2; //Capture Buffer is allocated enough to hold the full pixel depth
-
-            pdata = new byte[size];
 
            //copy the raw data into our array
             pdata = rawImage;
@@ -103,7 +101,7 @@ namespace Snapshots
                         byte[] grey = new byte[rd.Stride * height];
                         for (int i = 0; i < width * height; i++)
                         {
-                            int sample = m_bLitleEndian ? pdata[2 * i] | pdata[2 * i + 1] << 8 : pdata[2 * i] << 8 | pdata[2 * i + 1];
+                            int sample = m_bLittleEndian ? pdata[2 * i] | pdata[2 * i + 1] << 8 : pdata[2 * i] << 8 | pdata[2 * i + 1];
                             grey[i / width * rd.Stride + i % width] = (byte)(sample >> (m_iBitDepth - 8));
                         }
                         Marshal.Copy(grey, 0, rd.Scan0, grey.Length);
@@ -385,7 +383,7 @@ namespace Snapshots
         /// stream stays open because a Bitmap made from a stream needs it for the bitmap's
         /// lifetime.
         /// </summary>
-        public Bitmap byteArrayToBipMap(ref byte[] byteArrayIn)
+        public Bitmap byteArrayToBitmap(ref byte[] byteArrayIn)
         {
             Bitmap returnImage = new Bitmap(100, 100);
             try
@@ -411,15 +409,12 @@ namespace Snapshots
 
             Color[] monoc = new Color[256];
 
-
-            ColorPalette p = (ColorPalette)y;
-
             for (int ix = 0; ix < 256; ix++)
             {
                 monoc[ix] = Color.FromArgb(255, ix, ix, ix);
             }
 
-            for (int i = 0; i < p.Entries.Length; i++)
+            for (int i = 0; i < y.Entries.Length; i++)
             {
                 y.Entries[i] = monoc[i];
             }
