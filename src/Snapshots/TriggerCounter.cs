@@ -57,7 +57,7 @@ namespace Snapshots
            
 
             //initalize camera handle
-            camera = (IntPtr)0;
+            camera = IntPtr.Zero;
 
             snap = new LucamSnapshot();
         }
@@ -208,7 +208,6 @@ namespace Snapshots
 
         private void button1_Click(object sender, EventArgs e)
         {
-            int val=0;
             if (button1.Text.Contains("Start"))
             {
                 int imageSize = 0;
@@ -248,8 +247,7 @@ namespace Snapshots
                 } while (TakeFastWorker.IsAlive);
 
                 // Both counts are read once the worker has ended, so every frame is shown.
-                val = fastTake.GetCounter();
-                TriggerCounterTB.Text = val.ToString();
+                TriggerCounterTB.Text = fastTake.GetCounter().ToString();
                 tbNbErrors.Text = fastTake.GetNbError().ToString();
 
                 button1.Text = "&Start";
@@ -262,10 +260,7 @@ namespace Snapshots
 
         private void RefreshCounter()
         {
-            int val=0;
-
-            val = fastTake.GetCounter();
-            TriggerCounterTB.Text = val.ToString();
+            TriggerCounterTB.Text = fastTake.GetCounter().ToString();
             TriggerCounterTB.Refresh();
 
 
@@ -349,7 +344,7 @@ namespace Snapshots
             snapCallBack = new LucamStreamingCallback(this.SnapCallback);
             // The callback is registered before the loop starts, so frames from the first capture
             // are counted.
-            callbackId = dll.LucamAddSnapshotCallback(_hcam, snapCallBack, (IntPtr)0);
+            callbackId = dll.LucamAddSnapshotCallback(_hcam, snapCallBack, IntPtr.Zero);
 
             while (!_shouldStop && !_isError)
             {
