@@ -64,7 +64,7 @@ namespace Snapshots
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.Label label12;
         private System.Windows.Forms.Label label13;
-        private System.Windows.Forms.CheckBox WriteGP3CB;
+        private System.Windows.Forms.CheckBox WriteGPI3CB;
         private System.Windows.Forms.CheckBox WriteGPI2CB;
         private System.Windows.Forms.CheckBox WriteGPI1CB;
         private System.Windows.Forms.CheckBox WriteGPI4CB;
@@ -151,7 +151,7 @@ namespace Snapshots
             this.label11 = new System.Windows.Forms.Label();
             this.label12 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.WriteGP3CB = new System.Windows.Forms.CheckBox();
+            this.WriteGPI3CB = new System.Windows.Forms.CheckBox();
             this.WriteGPI2CB = new System.Windows.Forms.CheckBox();
             this.WriteGPI1CB = new System.Windows.Forms.CheckBox();
             this.WriteGPI4CB = new System.Windows.Forms.CheckBox();
@@ -573,7 +573,7 @@ namespace Snapshots
             this.WriteIOGB.Controls.Add(this.label11);
             this.WriteIOGB.Controls.Add(this.label12);
             this.WriteIOGB.Controls.Add(this.label13);
-            this.WriteIOGB.Controls.Add(this.WriteGP3CB);
+            this.WriteIOGB.Controls.Add(this.WriteGPI3CB);
             this.WriteIOGB.Controls.Add(this.WriteGPI2CB);
             this.WriteIOGB.Controls.Add(this.WriteGPI1CB);
             this.WriteIOGB.Controls.Add(this.WriteGPI4CB);
@@ -659,18 +659,18 @@ namespace Snapshots
             this.label13.TabIndex = 23;
             this.label13.Text = "2";
             // 
-            // WriteGP3CB
+            // WriteGPI3CB
             // 
-            this.WriteGP3CB.AutoSize = true;
-            this.WriteGP3CB.Enabled = false;
-            this.WriteGP3CB.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
-            this.WriteGP3CB.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)), true);
-            this.WriteGP3CB.Location = new System.Drawing.Point(174, 39);
-            this.WriteGP3CB.Name = "WriteGP3CB";
-            this.WriteGP3CB.Size = new System.Drawing.Size(13, 12);
-            this.WriteGP3CB.TabIndex = 22;
-            this.WriteGP3CB.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.WriteGP3CB.UseVisualStyleBackColor = true;
+            this.WriteGPI3CB.AutoSize = true;
+            this.WriteGPI3CB.Enabled = false;
+            this.WriteGPI3CB.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.WriteGPI3CB.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)), true);
+            this.WriteGPI3CB.Location = new System.Drawing.Point(174, 39);
+            this.WriteGPI3CB.Name = "WriteGPI3CB";
+            this.WriteGPI3CB.Size = new System.Drawing.Size(13, 12);
+            this.WriteGPI3CB.TabIndex = 22;
+            this.WriteGPI3CB.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.WriteGPI3CB.UseVisualStyleBackColor = true;
             // 
             // WriteGPI2CB
             // 
@@ -1342,7 +1342,7 @@ namespace Snapshots
                     }
                     else
                     {
-                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x01)))
+                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO1)))
                         {
                             MessageBox.Show(string.Format("Error #{0}: {1}",
                            api.LastError(camera),
@@ -1367,7 +1367,7 @@ namespace Snapshots
                     }
                     else
                     {
-                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x02)))
+                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO2)))
                         {
                             MessageBox.Show(string.Format("Error #{0}: {1}",
                            api.LastError(camera),
@@ -1390,7 +1390,7 @@ namespace Snapshots
                     }
                     else
                     {
-                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x04)))
+                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO3)))
                         {
                             MessageBox.Show(string.Format("Error #{0}: {1}",
                            api.LastError(camera),
@@ -1413,7 +1413,7 @@ namespace Snapshots
                     }
                     else
                     {
-                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x08)))
+                        if (false == dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO4)))
                         {
                             MessageBox.Show(string.Format("Error #{0}: {1}",
                            api.LastError(camera),
@@ -1442,8 +1442,7 @@ namespace Snapshots
                 }
                 // The Timer's only reference is kept in myState.TimerRef. That is the same object
                 // that is passed to the callback, which disposes it.
-                System.Threading.Timer stateTimer = new System.Threading.Timer(timerDelegate, myState, myState.InactiveTime, myState.InactiveTime);
-                myState.TimerRef = stateTimer;
+                myState.TimerRef = new System.Threading.Timer(timerDelegate, myState, myState.InactiveTime, myState.InactiveTime);
                 PeriodicStartBtn.Text = "Stop";
             }
         }
@@ -1478,7 +1477,7 @@ namespace Snapshots
                     case 1:
                         if (inState.ActiveHigh)
                         {
-                            dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue | 0x01));
+                            dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue | GPO1));
                             Thread.Sleep(inState.ActiveTime);
                             dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue & 0x0E));
                         }
@@ -1486,13 +1485,13 @@ namespace Snapshots
                         {
                             dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue & 0x0E));
                             Thread.Sleep(inState.ActiveTime);
-                            dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue | 0x01));
+                            dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue | GPO1));
                         }
                         break;
                     case 2:
                         if (inState.ActiveHigh)
                         {
-                            dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue | 0x02));
+                            dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue | GPO2));
                             Thread.Sleep(inState.ActiveTime);
                             dll.LucamGpioWrite(inState.hCam, (byte)(gpoValue & 0x0D));
                         }
@@ -1503,14 +1502,14 @@ namespace Snapshots
                             // CameraHandle is not changed during a run.
                             dll.LucamGpioWrite(camera, (byte)(gpoValue & 0x0D));
                             Thread.Sleep(inState.ActiveTime);
-                            dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x02));
+                            dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO2));
                         }
 
                         break;
                     case 3:
                         if (inState.ActiveHigh)
                         {
-                            dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x04));
+                            dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO3));
                             Thread.Sleep(inState.ActiveTime);
                             dll.LucamGpioWrite(camera, (byte)(gpoValue & 0x0B));
                         }
@@ -1518,13 +1517,13 @@ namespace Snapshots
                         {
                             dll.LucamGpioWrite(camera, (byte)(gpoValue & 0x0B));
                             Thread.Sleep(inState.ActiveTime);
-                            dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x04));
+                            dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO3));
                         }
                         break;
                     case 4:
                         if (inState.ActiveHigh)
                         {
-                            dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x08));
+                            dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO4));
                             Thread.Sleep(inState.ActiveTime);
                             dll.LucamGpioWrite(camera, (byte)(gpoValue & 0x07));
                         }
@@ -1532,7 +1531,7 @@ namespace Snapshots
                         {
                             dll.LucamGpioWrite(camera, (byte)(gpoValue & 0x07));
                             Thread.Sleep(inState.ActiveTime);
-                            dll.LucamGpioWrite(camera, (byte)(gpoValue | 0x08));
+                            dll.LucamGpioWrite(camera, (byte)(gpoValue | GPO4));
                         }
 
                         break;
@@ -1578,14 +1577,14 @@ namespace Snapshots
         {
             byte gpoValue = 0;
             byte gpiValue = 0;
-            byte gpioDirection = 1;
+            byte gpoBit = 1;
             int toggleTime;
             // The pulse length comes from the periodic group's active-time box. Fractional text is
             // accepted and rounded, so "10.6" gives 11 ms.
             Single time;
             try
             {
-                time = (float)Convert.ToSingle(ActiveTimeTB.Text);
+                time = Convert.ToSingle(ActiveTimeTB.Text);
             }
             catch (FormatException ex)
             {
@@ -1598,14 +1597,14 @@ namespace Snapshots
             // Any entry other than GPO1 to GPO3, including every GPIO entry, falls through to
             // GPO4.
             if (ToggleIOCB.Text == "GPO1")
-                gpioDirection = GPO1;
+                gpoBit = GPO1;
             else if (ToggleIOCB.Text == "GPO2")
-                gpioDirection = GPO2;
+                gpoBit = GPO2;
             else if (ToggleIOCB.Text == "GPO3")
-                gpioDirection = GPO3;
+                gpoBit = GPO3;
             else
-                gpioDirection = GPO4;
-            gpoValue = ToggleBit(gpoValue, gpioDirection);
+                gpoBit = GPO4;
+            gpoValue = ToggleBit(gpoValue, gpoBit);
             api.GpioWrite(camera, gpoValue);
             // The sleep runs on the UI thread, so the window does not respond for the length of
             // the pulse.
@@ -1613,7 +1612,7 @@ namespace Snapshots
             // The outputs are read again after the sleep, so a change made during the pulse is
             // kept and only the chosen bit is flipped back.
             api.GpioRead(camera, ref gpoValue, ref gpiValue);
-            gpoValue = ToggleBit(gpoValue, gpioDirection);
+            gpoValue = ToggleBit(gpoValue, gpoBit);
             api.GpioWrite(camera, gpoValue);
         }
     }
