@@ -244,9 +244,9 @@ namespace Configuration
             set { writeXml(_digital, "gamma", value.ToString(CultureInfo.InvariantCulture)); }
         }
         /// <summary>
-        /// Digital brigthness
+        /// Digital brightness
         /// </summary>
-        public float brigthness
+        public float brightness
         {
             get
             {
@@ -399,11 +399,7 @@ namespace Configuration
                 }
                 return df;
             }
-            set
-            {
-                String str = value.ToString();
-                writeXml(_video, "dataformat", str);
-            }
+            set { writeXml(_video, "dataformat", value.ToString()); }
         }
 
         /// <summary>
@@ -922,11 +918,7 @@ namespace Configuration
                 }
                 return df;
             }
-            set
-            {
-                String str = value.ToString();
-                writeXml(_snap, "dataformat", str);
-            }
+            set { writeXml(_snap, "dataformat", value.ToString()); }
         }
 
         /// <summary>
