@@ -24,7 +24,7 @@ namespace LansaNix
             set { _format.Width = value; }
         }
 
-        public int heigth
+        public int height
         {
             get {return _format.Height;}
             set {_format.Height = value;}

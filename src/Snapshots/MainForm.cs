@@ -56,7 +56,7 @@ namespace Snapshots
             {
                 frame.DownloadFromCamera();
                 frame.width = settings.snapshotWidth;
-                frame.heigth = settings.snapshotHeight;
+                frame.height = settings.snapshotHeight;
                 frame.x = settings.snapshotX;
                 frame.y = settings.snapshotY;
                 frame.samplingX = (short)settings.snapshotXSampling;

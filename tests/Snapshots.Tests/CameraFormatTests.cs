@@ -74,7 +74,7 @@ namespace Snapshots.Tests
             edit.DownloadFromCamera();
             Assert.Equal(1280, edit.width);
             edit.width = 640;
-            edit.heigth = 480;
+            edit.height = 480;
             edit.x = 64;
             edit.samplingX = 2;
             edit.binningY = true;
@@ -84,7 +84,7 @@ namespace Snapshots.Tests
             EditFrameFormat again = new EditFrameFormat(camera);
             again.DownloadFromCamera();
             Assert.Equal(640, again.width);
-            Assert.Equal(480, again.heigth);
+            Assert.Equal(480, again.height);
             Assert.Equal(64, again.x);
             Assert.Equal(2, again.samplingX);
             Assert.False(again.binningX);
@@ -104,7 +104,7 @@ namespace Snapshots.Tests
             edit.pixelFormat = LucamPixelFormat.PIXELFORMAT16;
             edit.Reset();
             Assert.Equal(1280, edit.width);
-            Assert.Equal(1024, edit.heigth);
+            Assert.Equal(1024, edit.height);
             Assert.Equal(0, edit.x);
             Assert.False(edit.binningX);
             Assert.Equal(LucamPixelFormat.PIXELFORMAT8, edit.pixelFormat);
