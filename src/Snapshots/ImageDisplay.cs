@@ -57,9 +57,9 @@ namespace Snapshots
             // 2,621,440 at 16 bits.
             size = width * height;
             if (pixel == LucamPixelFormat.PIXELFORMAT16)
-                size = size * 2; //Capture Buffer is allocated enough to hold the full pixel depth
+                size = size * 2;
 
-           //copy the raw data into our array
+           //keep the raw frame as captured, for TIFF and RAW saving
             pdata = rawImage;
             
                 // Three output bytes per input byte: 24bpp RGB for 8-bit frames, 48bpp (6 bytes
